@@ -60,16 +60,16 @@ namespace Titulkovac
             // Pauses scrolling while the dialog is open.
             this.bMessageRunning = false;
 
-            frmEdit frmEdit = new frmEdit();
+            frmEditace frmEdit = new frmEditace();
 
             frmEdit.cmbFont.Text = this.fFont.Name;
-            frmEdit.txtFontSize.Text = this.fFont.Size.ToString();
-            frmEdit.cmbColorMessage.Text = this.cColorMessage.Name;
-            frmEdit.cmbColorBackground.Text = this.cColorBackground.Name;
-            frmEdit.txtDelay.Text = this.iDelay.ToString();
+            frmEdit.txtFontVelikost.Text = this.fFont.Size.ToString();
+            frmEdit.cmbBarvaTextu.Text = this.cColorMessage.Name;
+            frmEdit.cmbBarvaPozadi.Text = this.cColorBackground.Name;
+            frmEdit.txtZpozdeni.Text = this.iDelay.ToString();
             frmEdit.txtMovement.Text = this.iMovement.ToString();
-            frmEdit.txtSeparator.Text = this.sSeparator;
-            frmEdit.txtMessage.Text = this.sMessage;
+            frmEdit.txtOddelovac.Text = this.sSeparator;
+            frmEdit.txtText.Text = this.sMessage;
 
             frmEdit.ShowDialog(this);
 
@@ -80,12 +80,12 @@ namespace Titulkovac
                 // The dialog text is saved to the file unparsed. Parsing happens only on the
                 // reload below, where a failure shows a message box.
                 this.setXmlFileProperties(frmEdit.cmbFont.Text,
-                                                frmEdit.txtFontSize.Text,
-                                                frmEdit.txtMessage.Text,
-                                                frmEdit.txtSeparator.Text,
-                                                frmEdit.cmbColorMessage.Text,
-                                                frmEdit.cmbColorBackground.Text,
-                                                frmEdit.txtDelay.Text,
+                                                frmEdit.txtFontVelikost.Text,
+                                                frmEdit.txtText.Text,
+                                                frmEdit.txtOddelovac.Text,
+                                                frmEdit.cmbBarvaTextu.Text,
+                                                frmEdit.cmbBarvaPozadi.Text,
+                                                frmEdit.txtZpozdeni.Text,
                                                 frmEdit.txtMovement.Text);
 
                 // Reloading also calls setMessage, so scrolling restarts from the beginning of the

@@ -44,6 +44,8 @@ namespace Titulkovac
             this.txtOddelovac = new System.Windows.Forms.TextBox();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
+            this.lblPosun = new System.Windows.Forms.Label();
+            this.txtMovement = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
             // 
             // lblFont
@@ -120,7 +122,7 @@ namespace Titulkovac
             this.txtText.Multiline = true;
             this.txtText.Name = "txtText";
             this.txtText.Size = new System.Drawing.Size(264, 69);
-            this.txtText.TabIndex = 7;
+            this.txtText.TabIndex = 8;
             // 
             // cmbFont
             // 
@@ -161,7 +163,7 @@ namespace Titulkovac
             this.txtOddelovac.Location = new System.Drawing.Point(105, 142);
             this.txtOddelovac.Name = "txtOddelovac";
             this.txtOddelovac.Size = new System.Drawing.Size(153, 20);
-            this.txtOddelovac.TabIndex = 6;
+            this.txtOddelovac.TabIndex = 7;
             // 
             // btnOK
             // 
@@ -169,7 +171,7 @@ namespace Titulkovac
             this.btnOK.Location = new System.Drawing.Point(58, 270);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 23);
-            this.btnOK.TabIndex = 8;
+            this.btnOK.TabIndex = 9;
             this.btnOK.Text = "Uložit";
             this.btnOK.UseVisualStyleBackColor = true;
             // 
@@ -179,9 +181,25 @@ namespace Titulkovac
             this.btnCancel.Location = new System.Drawing.Point(169, 270);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
-            this.btnCancel.TabIndex = 9;
+            this.btnCancel.TabIndex = 10;
             this.btnCancel.Text = "Zpět";
             this.btnCancel.UseVisualStyleBackColor = true;
+            // 
+            // lblPosun
+            // 
+            this.lblPosun.AutoSize = true;
+            this.lblPosun.Location = new System.Drawing.Point(170, 119);
+            this.lblPosun.Name = "lblPosun";
+            this.lblPosun.Size = new System.Drawing.Size(36, 13);
+            this.lblPosun.TabIndex = 16;
+            this.lblPosun.Text = "Posun";
+            // 
+            // txtMovement
+            // 
+            this.txtMovement.Location = new System.Drawing.Point(210, 116);
+            this.txtMovement.Name = "txtMovement";
+            this.txtMovement.Size = new System.Drawing.Size(48, 20);
+            this.txtMovement.TabIndex = 6;
             // 
             // frmEditace
             // 
@@ -191,6 +209,8 @@ namespace Titulkovac
             this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(292, 305);
             this.ControlBox = false;
+            this.Controls.Add(this.txtMovement);
+            this.Controls.Add(this.lblPosun);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.txtOddelovac);
@@ -237,5 +257,7 @@ namespace Titulkovac
         public System.Windows.Forms.TextBox txtOddelovac;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnCancel;
+        private System.Windows.Forms.Label lblPosun;
+        public System.Windows.Forms.TextBox txtMovement;
     }
 }
