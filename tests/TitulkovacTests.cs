@@ -158,6 +158,7 @@ namespace Titulkovac.Tests
         [Fact]
         public void InfoShowsVersionAndDescription()
         {
+            File.Delete(sXmlPath);
             TitulkovacForm form = new TitulkovacForm();
             string sVersion = null;
             string sDescription = null;
@@ -177,6 +178,7 @@ namespace Titulkovac.Tests
         [Fact]
         public void KonecClosesTheBar()
         {
+            File.Delete(sXmlPath);
             TitulkovacForm form = new TitulkovacForm();
             bool bClosed = false;
             form.FormClosed += (sender, e) => bClosed = true;
