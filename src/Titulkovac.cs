@@ -12,13 +12,15 @@ namespace Titulkovac
     /// </summary>
     public partial class Titulkovac : Form
     {
-        public Font fFont;
+        // The defaults of a new settings file, but for its sample text. Values that the load does
+        // not reach keep them, so the bar starts on them when the file does not load.
+        public Font fFont = new Font("Times New Roman", 30);
         public int iFontSize;
-        public Color cColorMessage;
-        public Color cColorBackground;
-        public int iDelay;
+        public Color cColorMessage = Color.Yellow;
+        public Color cColorBackground = Color.Black;
+        public int iDelay = 200;
         public int iMovement;
-        public string sSeparator;
+        public string sSeparator = " * * * ";
         public string sMessage;
         protected System.Windows.Forms.Timer tTimer;
         protected char[] chMessage;
@@ -78,7 +80,9 @@ namespace Titulkovac
             else if (frmEdit.DialogResult == DialogResult.OK)
             {
                 // The dialog text is saved to the file unparsed. Parsing happens only on the
-                // reload below, where a failure shows a message box.
+                // reload below, where a failure shows a message box and the file gets back what it
+                // held, so that every later start still loads it.
+                string sXmlSaved = this.xmlProperties.OuterXml;
                 this.setXmlFileProperties(frmEdit.cmbFont.Text,
                                                 frmEdit.txtFontVelikost.Text,
                                                 frmEdit.txtText.Text,
@@ -90,9 +94,17 @@ namespace Titulkovac
 
                 // Reloading also calls setMessage, so scrolling restarts from the beginning of the
                 // message.
-                this.getXMLProperties();
+                if (!this.getXMLProperties())
+                {
+                    this.xmlProperties.LoadXml(sXmlSaved);
+                    this.writeXMLProperties();
+                    this.getXMLProperties();
+                }
+
                 this.setFormProperties();
             }
+
+            frmEdit.Dispose();
 
             // A new timer picks up a changed delay.
             this.startMessageTimmer();
@@ -106,6 +118,7 @@ namespace Titulkovac
             // it is shown.
             frmInfo.txtVersionNumber.Text = this.sVersion;
             frmInfo.ShowDialog(this);
+            frmInfo.Dispose();
         }
 
         private void konecToolStripMenuItem_Click(object sender, EventArgs e)
@@ -126,18 +139,39 @@ namespace Titulkovac
 
         private void setColorBackground(string sColorBackground)
         {
-            // Color.FromName does not throw on an unknown name.
-            this.cColorBackground = Color.FromName(sColorBackground);
+            this.cColorBackground = getColor(sColorBackground);
         }
 
         private void setColorMessage(string sColorMessage)
         {
-            this.cColorMessage = Color.FromName(sColorMessage);
+            this.cColorMessage = getColor(sColorMessage);
+        }
+
+        /// <summary>
+        /// Color.FromName does not throw on an unknown name. It gives a transparent colour, which
+        /// hides the text and which the form cannot take as its background, so it fails here.
+        /// </summary>
+        private static Color getColor(string sColor)
+        {
+            Color cColor = Color.FromName(sColor);
+            if (cColor.A < 255)
+            {
+                throw new FormatException(sColor);
+            }
+
+            return cColor;
         }
 
         private void setDelay(string sDelay)
         {
-            this.iDelay = int.Parse(sDelay);
+            // The timer interval is the delay plus 1 and must be greater than zero.
+            int iValue = int.Parse(sDelay);
+            if (iValue < 0)
+            {
+                throw new FormatException(sDelay);
+            }
+
+            this.iDelay = iValue;
         }
 
         private void setMovement(string sMovement)
@@ -210,6 +244,7 @@ namespace Titulkovac
                 // On the first call tTimer is still null, so this throws and the empty catch
                 // swallows it.
                 this.tTimer.Tick -= new System.EventHandler(this.showMessage);
+                this.tTimer.Dispose();
                 this.tTimer = null;
             }
             catch (Exception)
@@ -262,10 +297,11 @@ namespace Titulkovac
 
                     this.txtMessage.Text = sb.ToString();
                 }
-                else
+                else if (this.chMessage.Length > 0)
                 {
                     // Drops the first character and appends the next one from the buffer, so the
-                    // length stays fixed and the text shifts one character left per tick.
+                    // length stays fixed and the text shifts one character left per tick. An empty
+                    // buffer (no message and no separator) leaves the padding as it is.
                     this.txtMessage.Text = this.txtMessage.Text.Substring(1, this.txtMessage.Text.Length - 1) + this.chMessage[this.iMessagePoint++];
                 }
             }
@@ -276,9 +312,9 @@ namespace Titulkovac
         #region Xml data
 
         /// <summary>
-        /// Load Xml properties from file into Xml structure.
+        /// Load Xml properties from file into Xml structure. False if a value did not load.
         /// </summary>
-        private void getXMLProperties()
+        private bool getXMLProperties()
         {
             // When the file is missing, an empty structure is saved and filled with defaults. The
             // load below then reads it back like any other file.
@@ -311,10 +347,12 @@ namespace Titulkovac
                 this.setMessage(this.xmlProperties.SelectSingleNode("/titulkovac/message").InnerText.ToString());
                 this.setDelay(this.xmlProperties.SelectSingleNode("/titulkovac/application").Attributes.GetNamedItem("delay").InnerText.ToString());
                 this.setMovement(this.xmlProperties.SelectSingleNode("/titulkovac/application").Attributes.GetNamedItem("movement").InnerText.ToString());
+                return true;
             }
             catch (Exception ex)
             {
                 MessageBox.Show("Chyba pri nacitani dat: " + ex.StackTrace, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return false;
             }
         }
 

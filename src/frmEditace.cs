@@ -22,11 +22,15 @@ namespace Titulkovac
             InstalledFontCollection fc = new System.Drawing.Text.InstalledFontCollection();
             FontFamily[] ffc = fc.Families;
             int j;
-            // Each installed family name is added once, in collection order.
-            for (j = 0; j < fc.Families.Length; j++)
+            // Each installed family name is added once, in collection order. The families and the
+            // collection hold native font handles, so they are released here.
+            for (j = 0; j < ffc.Length; j++)
             {
-                cmbFont.Items.Add(fc.Families[j].Name);
+                cmbFont.Items.Add(ffc[j].Name);
+                ffc[j].Dispose();
             }
+
+            fc.Dispose();
 
             cmbBarvaPozadi.Items.Clear();
             cmbBarvaTextu.Items.Clear();

@@ -52,6 +52,33 @@ namespace Titulkovac.Tests
             Assert.EndsWith(" * * * " + form.sMessage.Substring(0, 5), Message(form).Text);
         }
 
+        [Fact]
+        public void StartOnValueThatDoesNotLoadReportsItAndRunsOnDefaults()
+        {
+            foreach (string[] bad in new[] { new[] { "font/@size", "30.5" }, new[] { "message/@color-background", "Modra" },
+                                             new[] { "application/@delay", "-5" } })
+            {
+                File.Delete(sXmlPath);
+                new TitulkovacForm().Dispose();
+                XmlDocument xml = new XmlDocument();
+                xml.Load(sXmlPath);
+                xml.SelectSingleNode("/titulkovac/" + bad[0]).InnerText = bad[1];
+                xml.Save(sXmlPath);
+                bool bReported = false;
+                Answer(box => box.Text == "Error", box => { bReported = true; box.Close(); });
+
+                TitulkovacForm form = new TitulkovacForm();
+
+                Assert.True(bReported, bad[1]);
+                Assert.Equal(48, form.Height);
+                Assert.Equal(Color.Black, form.BackColor);
+                Assert.Equal(201, ((Timer)Field(form, "tTimer")).Interval);
+                // The file is left as it is for the user to mend.
+                xml.Load(sXmlPath);
+                Assert.Equal(bad[1], Setting(xml, bad[0]));
+            }
+        }
+
         #endregion
 
         #region editace
@@ -125,30 +152,56 @@ namespace Titulkovac.Tests
         }
 
         [Fact]
-        public void EditaceUnparsableValueIsSavedAndReported()
+        public void EditaceValueThatWouldNotLoadIsReportedAndNotKept()
         {
             File.Delete(sXmlPath);
             TitulkovacForm form = new TitulkovacForm();
-            bool bReported = false;
+            byte[] file = File.ReadAllBytes(sXmlPath);
+
+            // A fractional size, an empty delay, an unknown colour name and a negative delay.
+            foreach (string[] bad in new[] { new[] { "txtFontVelikost", "30.5" }, new[] { "txtZpozdeni", "" },
+                                             new[] { "cmbBarvaPozadi", "Modra" }, new[] { "txtZpozdeni", "-5" } })
+            {
+                bool bReported = false;
+                Answer(f => f is frmEditace, f =>
+                {
+                    frmEditace dlg = (frmEditace)f;
+                    dlg.cmbBarvaTextu.Text = "Red";
+                    dlg.txtText.Text = "Nová zpráva";
+                    dlg.Controls[bad[0]].Text = bad[1];
+                    Answer(box => box.Text == "Error", box => { bReported = true; box.Close(); });
+                    ((Button)dlg.AcceptButton).PerformClick();
+                });
+                Click(form, "editaceToolStripMenuItem");
+
+                // The file keeps what it held, so the next start loads it, and so does the bar.
+                Assert.True(bReported, bad[1]);
+                Assert.Equal(file, File.ReadAllBytes(sXmlPath));
+                Assert.Equal(Color.Yellow, Message(form).ForeColor);
+                Assert.Equal(Color.Black, form.BackColor);
+                Assert.Equal(201, ((Timer)Field(form, "tTimer")).Interval);
+                Assert.StartsWith("Zde je", form.sMessage);
+            }
+        }
+
+        [Fact]
+        public void EditaceEmptyMessageAndSeparatorLeaveTheBarBlank()
+        {
+            File.Delete(sXmlPath);
+            TitulkovacForm form = new TitulkovacForm();
 
             Answer(f => f is frmEditace, f =>
             {
                 frmEditace dlg = (frmEditace)f;
-                dlg.txtFontVelikost.Text = "30.5";
-                dlg.txtText.Text = "Nová zpráva";
-                Answer(box => box.Text == "Error", box => { bReported = true; box.Close(); });
+                dlg.txtOddelovac.Text = "";
+                dlg.txtText.Text = "";
                 ((Button)dlg.AcceptButton).PerformClick();
             });
             Click(form, "editaceToolStripMenuItem");
 
-            Assert.True(bReported);
-            XmlDocument xml = new XmlDocument();
-            xml.Load(sXmlPath);
-            Assert.Equal("30.5", Setting(xml, "font/@size"));
-            Assert.Equal("Nová zpráva", Setting(xml, "message"));
-            // The load stops at the font size, so the bar keeps its settings.
-            Assert.Equal(30, form.fFont.Size);
-            Assert.StartsWith("Zde je", form.sMessage);
+            Tick(form, 3);
+            Assert.NotEmpty(Message(form).Text);
+            Assert.Equal("", Message(form).Text.Trim());
         }
 
         #endregion
