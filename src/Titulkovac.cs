@@ -338,15 +338,15 @@ namespace Titulkovac
                 // With no resolver, loading fetches no external entities or DTDs.
                 this.xmlProperties.XmlResolver = null;
                 this.xmlProperties.Load(Path.Combine(System.Windows.Forms.Application.StartupPath, "Titulkovac.xml"));
-                this.setFont(this.xmlProperties.SelectSingleNode("/titulkovac/font").Attributes.GetNamedItem("type").InnerText.ToString(),
-                             this.xmlProperties.SelectSingleNode("/titulkovac/font").Attributes.GetNamedItem("size").InnerText.ToString());
-                this.setColorMessage(this.xmlProperties.SelectSingleNode("/titulkovac/message").Attributes.GetNamedItem("color-text").InnerText.ToString());
-                this.setColorBackground(this.xmlProperties.SelectSingleNode("/titulkovac/message").Attributes.GetNamedItem("color-background").InnerText.ToString());
-                this.setSeparator(this.xmlProperties.SelectSingleNode("/titulkovac/message").Attributes.GetNamedItem("separator").InnerText.ToString());
+                this.setFont(this.xmlProperties.SelectSingleNode("/titulkovac/font").Attributes.GetNamedItem("type").InnerText,
+                             this.xmlProperties.SelectSingleNode("/titulkovac/font").Attributes.GetNamedItem("size").InnerText);
+                this.setColorMessage(this.xmlProperties.SelectSingleNode("/titulkovac/message").Attributes.GetNamedItem("color-text").InnerText);
+                this.setColorBackground(this.xmlProperties.SelectSingleNode("/titulkovac/message").Attributes.GetNamedItem("color-background").InnerText);
+                this.setSeparator(this.xmlProperties.SelectSingleNode("/titulkovac/message").Attributes.GetNamedItem("separator").InnerText);
                 // The message is the element's text. The other settings are attributes.
-                this.setMessage(this.xmlProperties.SelectSingleNode("/titulkovac/message").InnerText.ToString());
-                this.setDelay(this.xmlProperties.SelectSingleNode("/titulkovac/application").Attributes.GetNamedItem("delay").InnerText.ToString());
-                this.setMovement(this.xmlProperties.SelectSingleNode("/titulkovac/application").Attributes.GetNamedItem("movement").InnerText.ToString());
+                this.setMessage(this.xmlProperties.SelectSingleNode("/titulkovac/message").InnerText);
+                this.setDelay(this.xmlProperties.SelectSingleNode("/titulkovac/application").Attributes.GetNamedItem("delay").InnerText);
+                this.setMovement(this.xmlProperties.SelectSingleNode("/titulkovac/application").Attributes.GetNamedItem("movement").InnerText);
                 return true;
             }
             catch (Exception ex)

@@ -34,9 +34,7 @@ namespace Titulkovac
 
             cmbBarvaPozadi.Items.Clear();
             cmbBarvaTextu.Items.Clear();
-            Type t = typeof(System.Drawing.Color);
-            PropertyInfo[] pi = t.GetProperties();
-            foreach (PropertyInfo property in pi)
+            foreach (PropertyInfo property in typeof(System.Drawing.Color).GetProperties())
             {
                 // Only static readable properties of Color are listed, which are the named
                 // colours; instance properties such as R or Name are skipped. Both colour lists
