@@ -16,6 +16,14 @@ namespace Titulkovac.Tests
     {
         private static readonly string sXmlPath = Path.Combine(Application.StartupPath, "Titulkovac.xml");
 
+        static TitulkovacTests()
+        {
+            // After the last test the runner starts its first thread timer on a pool thread. If
+            // Mono exits while that timer sets up its shared scheduler, Mono crashes (exit code
+            // 134) though every test passed. A timer made here sets the scheduler up first.
+            new System.Threading.Timer(state => { }, null, 0, System.Threading.Timeout.Infinite).Dispose();
+        }
+
         #region Start and scroll
 
         [Fact]
